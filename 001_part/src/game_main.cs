@@ -4,6 +4,9 @@ using UnityEngine;
 [Serializable]
 public partial class game_main : MonoBehaviour
 {
+	public bool Shooting;
+	public bool PlayerInSight;
+
 	public virtual void Start()
 	{
 		// Both flags start false, so the player counts as unseen until checker runs.

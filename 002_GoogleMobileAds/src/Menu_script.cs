@@ -60,7 +60,6 @@ public class Menu_script : MonoBehaviour {
 
      // This global setting stays in effect after the scene changes.
      Screen.sleepTimeout = SleepTimeout.NeverSleep;
-		active_menu();
       
       
         

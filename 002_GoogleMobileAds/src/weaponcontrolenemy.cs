@@ -25,7 +25,7 @@ public class weaponcontrolenemy : MonoBehaviour
 	
 	void Update()                       //on each frame
 	{
-		if(access.playerinsight ==  true)            //checks if its parent enemy parent script has sensed player
+		if(access.PlayerInSight ==  true)            //checks if its parent enemy parent script has sensed player
 		{
 			LaunchWeapon();
 			lookat();
