@@ -83,7 +83,7 @@ namespace UnityEngine
 
 	public class Component : Object
 	{
-		public GameObject gameObject;
+		public GameObject gameObject { get; internal set; }
 
 		internal override bool alive { get { return !destroyed && gameObject; } }
 
