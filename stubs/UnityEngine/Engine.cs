@@ -13,11 +13,10 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		public float mass = 1f;
 		public Vector3 velocity;
 
-		// One 0.02 s physics step of a force in Unity's default force mode.
-		public void AddForce (Vector3 force) { velocity = velocity + force * (0.02f / mass); }
+		// One 0.02 s physics step of a force in Unity's default force mode, on a mass of 1.
+		public void AddForce (Vector3 force) { velocity = velocity + force * 0.02f; }
 	}
 
 	// A sphere of the given radius round its object.
