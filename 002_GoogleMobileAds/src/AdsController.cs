@@ -53,11 +53,12 @@ public class AdsController : MonoBehaviour {
     public void ShowInterstitialAd()
     {
         _bannerView.Show();
-        // An interstitial shows only once, so a fresh one is requested after showing. If none is
-        // loaded yet, nothing is shown or requested.
+        // An interstitial shows only once, so after showing it is destroyed and a fresh one is
+        // requested. If none is loaded yet, nothing is shown, destroyed or requested.
         if (_interstitialAd.IsLoaded())
         {
             _interstitialAd.Show();
+            _interstitialAd.Destroy();
             RequestInterstitial();
         }
     }
